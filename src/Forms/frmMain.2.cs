@@ -24,27 +24,27 @@ namespace Selreren.Alredor.Forms
             #region Form UI Init
             Text = AppResources.App_Name;
             Icon = Resources.AppIcon;
-            menuLog.Checked = AppSettings.Log;
+            menuLog.Checked = Global.AppSettings.Log;
 
             menuTurkish.Checked = false;
             menuEnglish.Checked = false;
             // Any language setting other than "tr" shows English as checked.
-            if (AppSettings.Language == "tr")
+            if (Global.AppSettings.Language == "tr")
                 menuTurkish.Checked = true;
             else
                 menuEnglish.Checked = true;
 
-            toolCheckModbus.Checked = AppSettings.ModbusRegisters;
-            toolCheckAlarms.Checked = AppSettings.Alarms;
-            toolCheckScenarios.Checked = AppSettings.Scenarios;
-            toolCheckDigitalInputs.Checked = AppSettings.DigitalInputs;
-            toolCheckRelays.Checked = AppSettings.Relays;
-            toolCheckIOStatus.Checked = AppSettings.IOStatus;
-            toolCheckOtherSettings.Checked = AppSettings.OtherSettings;
+            toolCheckModbus.Checked = Global.AppSettings.ModbusRegisters;
+            toolCheckAlarms.Checked = Global.AppSettings.Alarms;
+            toolCheckScenarios.Checked = Global.AppSettings.Scenarios;
+            toolCheckDigitalInputs.Checked = Global.AppSettings.DigitalInputs;
+            toolCheckRelays.Checked = Global.AppSettings.Relays;
+            toolCheckIOStatus.Checked = Global.AppSettings.IOStatus;
+            toolCheckOtherSettings.Checked = Global.AppSettings.OtherSettings;
             #endregion
 
             #region Application Init
-            deviceCommunication = new DeviceCommunication(ConnectionSettings);
+            deviceCommunication = new DeviceCommunication(Global.ConnectionSettings);
             statusConnectionState.Image = Resources.bullet_black;
             statusBusy.Image = Resources.bullet_green;
 
@@ -434,12 +434,15 @@ namespace Selreren.Alredor.Forms
         private void GridScenarioItems_SelectionChanged(object sender, EventArgs e)
         {
             var item = DataGridFunctions.GetRow<ScenarioItem>(gridScenarioItems);
+            // The grid has no current row while it is being rebound.
+            if (item == null) return;
             ScenarioItemModelToUI(item);
         }
 
         private void GridScenario_SelectionChanged(object sender, EventArgs e)
         {
             var item = DataGridFunctions.GetRow<Scenario>(gridScenario);
+            if (item == null) return;
             ListScenarioItems(item.Id);
         }
 
@@ -469,12 +472,14 @@ namespace Selreren.Alredor.Forms
         private void GridAlarms_SelectionChanged(object sender, EventArgs e)
         {
             var item = DataGridFunctions.GetRow<Alarm>(gridAlarms);
+            if (item == null) return;
             AlarmModelToUI(item);
         }
 
         private void GridModbusRegisters_SelectionChanged(object sender, EventArgs e)
         {
             var item = DataGridFunctions.GetRow<ModbusRegister>(gridModbusRegisters);
+            if (item == null) return;
             ModbusRegisterModelToUI(item);
         }
 

@@ -1,7 +1,5 @@
-using Selreren.Alredor.Controls;
 using Selreren.Alredor.Core;
 using Selreren.Alredor.Enums;
-using Selreren.Alredor.Helpers;
 using Selreren.Alredor.Models;
 using NLog;
 using System;

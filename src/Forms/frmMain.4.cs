@@ -10,7 +10,6 @@ using Selreren.Alredor.Enums;
 using Selreren.Alredor.Functions;
 using Selreren.Alredor.Models;
 using Selreren.Alredor.Resx;
-using Selreren.Alredor.Tools;
 using Newtonsoft.Json;
 
 namespace Selreren.Alredor.Forms

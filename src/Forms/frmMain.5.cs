@@ -1,11 +1,7 @@
-using Selreren.Alredor.Communication;
 using Selreren.Alredor.Core;
 using Selreren.Alredor.Enums;
-using Selreren.Alredor.Extensions;
 using Selreren.Alredor.Functions;
-using Selreren.Alredor.Helpers;
 using Selreren.Alredor.Models;
-using Selreren.Alredor.Models.Secondary;
 using Selreren.Alredor.Resx;
 using Selreren.Alredor.Validations;
 using FluentValidation.Results;
@@ -615,7 +611,7 @@ namespace Selreren.Alredor.Forms
                     numericScenarioeDuration.Enabled = false;
                     ssScenarioScenario.Enabled = false;
                     comboScenarioRelay.Enabled = true;
-                    comboScenarioRelay.SelectedValue = item.Prm1;
+                    comboScenarioRelay.SelectedValue = (byte)item.Prm1;
                     numericScenarioeDuration.Value = 0;
                     ssScenarioScenario.Value = 0;
                     break;
@@ -623,7 +619,7 @@ namespace Selreren.Alredor.Forms
                     numericScenarioeDuration.Enabled = true;
                     ssScenarioScenario.Enabled = false;
                     comboScenarioRelay.Enabled = true;
-                    comboScenarioRelay.SelectedValue = item.Prm1;
+                    comboScenarioRelay.SelectedValue = (byte)item.Prm1;
                     // Assigning Prm2 to Value throws when it exceeds the control's Maximum, and
                     // nothing here catches that.
                     numericScenarioeDuration.Value = (decimal)item.Prm2;

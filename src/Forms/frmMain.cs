@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Selreren.Alredor.Core;
 using Selreren.Alredor.Models;
-using Selreren.Alredor.Tools;
 using Selreren.Alredor.UserControls;
 using NLog;
 
