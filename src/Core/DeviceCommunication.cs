@@ -2506,8 +2506,9 @@ namespace Selreren.Alredor.Core
                 {
                     // Bytes still waiting from an earlier exchange are thrown away first.
                     // Otherwise ReadTo(">") would return the end of an old reply and the ID check
-                    // would reject it.
-                    string trash = SP.ReadExisting();
+                    // would reject it. Mono's ReadExisting waits the whole ReadTimeout when nothing
+                    // is waiting, so it is called only when there is something to read.
+                    string trash = SP.BytesToRead > 0 ? SP.ReadExisting() : string.Empty;
                     if (!string.IsNullOrEmpty(trash))
                     {
                         log.Trace("Trash Data: " + trash);
