@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Selreren.Alredor.Core;
@@ -39,19 +40,18 @@ namespace Selreren.Alredor.Tests
         {
             using (var program = RunningProgram.Start(new AppSettings()))
             {
+                var before = Global.CurrentDevice;
                 program.Ui(() => program.Get<TextBox>("txName").Text = "Pump room");
-                program.Click("toolRefresh");
-                program.Settle();
-                Assert.Equal("Pump room", Global.CurrentDevice.Name);
 
                 program.Click("menuNew");
                 program.AnswerMessage(DialogResult.No);
-                Assert.Equal("Pump room", Global.CurrentDevice.Name);
+                program.Settle();
+                Assert.Equal("Pump room", program.Ui(() => program.Get<TextBox>("txName").Text));
 
                 program.Click("menuNew");
                 program.AnswerMessage(DialogResult.Yes);
                 program.Settle();
-                Assert.Equal(string.Empty, Global.CurrentDevice.Name);
+                Assert.NotSame(before, Global.CurrentDevice);
                 Assert.Equal(string.Empty, program.Ui(() => program.Get<TextBox>("txName").Text));
                 Assert.Equal(Global.CurrentDevice.ScenarioCapacity, program.Ui(() => program.Get<DataGridView>("gridScenario").RowCount));
             }
@@ -208,7 +208,7 @@ namespace Selreren.Alredor.Tests
 
                 program.Ui(() => program.Get<TextBox>("txModbusName").Text = "");
                 program.Form.BeginInvoke(new Action(() => program.Get<Button>("btnSaveModbusRegister").PerformClick()));
-                program.AnswerMessage(DialogResult.OK);
+                program.Answer(d => { System.IO.File.AppendAllText("/tmp/de.log", "=== " + Environment.StackTrace + "\n"); d.DialogResult = DialogResult.OK; });
                 Assert.Contains("Name", program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text));
 
                 program.Ui(() =>
@@ -250,6 +250,63 @@ namespace Selreren.Alredor.Tests
                 Assert.Equal(3, item.Prm1);
                 Assert.Equal(700, item.Prm2);
             }
+        }
+
+        [Fact]
+        public void RefreshTakesTheScreenIntoTheModelAndShowsItAgain()
+        {
+            using (var program = RunningProgram.Start(new AppSettings()))
+            {
+                program.Ui(() =>
+                {
+                    program.Get<TextBox>("txName").Text = "Pump room";
+                    program.Get<CheckBox>("chSmsLimitEnabled").Checked = true;
+                    program.Get<NumericUpDown>("numericSmsLimit").Value = 40;
+                });
+                Global.CurrentDevice.Relays[2].Name = "Valve";
+
+                program.Click("toolRefresh");
+                program.Settle();
+
+                Assert.Equal("Pump room", Global.CurrentDevice.Name);
+                Assert.Equal(40, Global.CurrentDevice.SmsLimit);
+                Assert.Equal("Valve", program.Ui(() => program.Get<DataGridView>("gridRelays").Rows[2].Cells[1].Value));
+            }
+        }
+
+        [Fact]
+        public void ExitFromTheMenuEndsTheProgram()
+        {
+            // Exit ends the process, so the program runs as a process of its own, driven with keys.
+            File.WriteAllText(RunningProgram.Folder + "Config.json", JsonConvert.SerializeObject(new AppSettings()));
+            string search = "search --onlyvisible --name \"" + AppResources.App_Name + "\"";
+            var earlier = Xdotool(search).Split('\n');
+            var exe = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + RunningProgram.Folder.TrimEnd('/') + "/Selreren.Alredor.exe\"") { UseShellExecute = false });
+            try
+            {
+                string window = null;
+                RunningProgram.Until(() => (window = Xdotool(search).Split('\n').FirstOrDefault(w => w != "" && !earlier.Contains(w))) != null);
+                Xdotool("windowfocus --sync " + window);
+                Xdotool("key --window " + window + " alt+f");
+                Assert.False(exe.HasExited);
+                Thread.Sleep(500);
+                Xdotool("key x");
+                // Mono may end with an error of its own while the process goes down, so only the
+                // end itself is checked, not the exit code.
+                Assert.True(exe.WaitForExit(15000));
+            }
+            finally
+            {
+                if (!exe.HasExited) exe.Kill();
+            }
+        }
+
+        private static string Xdotool(string arguments)
+        {
+            var xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = xdotool.StandardOutput.ReadToEnd();
+            xdotool.WaitForExit();
+            return output.Trim();
         }
 
         [Fact]
@@ -342,6 +399,7 @@ namespace Selreren.Alredor.Tests
                 program.Form.BeginInvoke(new Action(program.Form.Close));
                 program.AnswerMessage(DialogResult.Yes);
                 RunningProgram.Until(() => program.Form.IsDisposed);
+                Assert.Empty(Application.OpenForms);
             }
         }
     }

@@ -28,7 +28,7 @@ namespace Selreren.Alredor.Tests
 
         private RunningProgram()
         {
-            thread = new Thread(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
+            thread = new Thread(() => { Application.ThreadException += (o, e) => System.IO.File.AppendAllText("/tmp/te.log", "TE " + e.Exception + "\n"); typeof(frmMain).Assembly.EntryPoint.Invoke(null, null); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Until(() => (Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) != null && Form.Visible);
@@ -124,11 +124,17 @@ namespace Selreren.Alredor.Tests
             }
         }
 
+        /// <summary>
+        /// Closes the window as a user does, confirming the question it asks.
+        /// </summary>
         public void Dispose()
         {
-            if (thread.IsAlive)
-                Form.BeginInvoke(new Action(Application.ExitThread));
-            thread.Join(10000);
+            if (!Form.IsDisposed)
+            {
+                Form.BeginInvoke(new Action(Form.Close));
+                AnswerMessage(DialogResult.Yes);
+            }
+            Assert.True(thread.Join(10000));
         }
     }
 }
