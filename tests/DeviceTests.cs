@@ -34,11 +34,6 @@ namespace Selreren.Alredor.Tests
             return program.Ui(() => program.Get<ToolStripStatusLabel>("statusConnectionState").Text);
         }
 
-        private static string Log(RunningProgram program)
-        {
-            return program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text);
-        }
-
         /// <summary>
         /// Clicks a toolbar item that starts a read, a write or a command, and waits until the
         /// window has taken in its result.
@@ -225,7 +220,7 @@ namespace Selreren.Alredor.Tests
                 {
                     RunningProgram.Until(() => program.Ui(() => program.Get<ToolStripMenuItem>(command).Enabled));
                     Run(program, command);
-                    Assert.Contains(AppResources.CommandOK, Log(program));
+                    Assert.Contains(AppResources.CommandOK, program.LogText);
                 }
                 Assert.Equal(0, (int)unit.Unit.Setting(28));
                 foreach (var name in new[] { "DeviceReset", "ModemReset", "FactorySettings", "ResetSmsCounter", "SendTestEmail", "SendTestSms", "TestCall", "exit settings mode" })
@@ -279,7 +274,7 @@ namespace Selreren.Alredor.Tests
                 Assert.Contains("<== <", unit.Printout);
                 Assert.Contains(";00;FF;0006;00>", unit.Printout);
                 Assert.DoesNotContain(unit.Received, frame => frame.Contains(";00;FD;"));
-                Assert.Contains(AppResources.ErrorDuringWriting, Log(program));
+                Assert.Contains(AppResources.ErrorDuringWriting, program.LogText);
                 Assert.NotEqual(Global.CurrentDevice.Name, Global.OldDevice.Name);
             }
         }

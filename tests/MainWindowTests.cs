@@ -31,7 +31,7 @@ namespace Selreren.Alredor.Tests
                 Assert.Equal(10, program.Ui(() => program.Get<TabControl>("tabControl").TabCount));
                 Assert.Equal(Global.CurrentDevice.AlarmCapacity, program.Ui(() => program.Get<DataGridView>("gridAlarms").RowCount));
                 Assert.Equal(Global.CurrentDevice.MaxModbusRegisterCapacity, program.Ui(() => program.Get<DataGridView>("gridModbusRegisters").RowCount));
-                Assert.DoesNotContain(AppResources.ModelToUIError, program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text));
+                Assert.DoesNotContain(AppResources.ModelToUIError, program.LogText);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Selreren.Alredor.Tests
                 program.AnswerMessage(DialogResult.OK);
                 program.Settle();
                 Assert.Equal("Boiler", JsonConvert.DeserializeObject<DeviceALREDOR>(File.ReadAllText(file)).Name);
-                Assert.Contains("Password", program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text));
+                Assert.Contains("Password", program.LogText);
 
                 program.Ui(() => program.Get<TextBox>("txName").Text = "Boiler 2");
                 program.Click("menuSave");
@@ -183,7 +183,7 @@ namespace Selreren.Alredor.Tests
                 log.Info("probe info line");
                 log.Warn("probe warn line");
                 program.Settle();
-                string pane = program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text);
+                string pane = program.LogText;
                 Assert.Contains("probe warn line", pane);
                 Assert.DoesNotContain("probe info line", pane);
                 NLog.LogManager.Flush();
@@ -209,7 +209,7 @@ namespace Selreren.Alredor.Tests
                 program.Ui(() => program.Get<TextBox>("txModbusName").Text = "");
                 program.Form.BeginInvoke(new Action(() => program.Get<Button>("btnSaveModbusRegister").PerformClick()));
                 program.Answer(d => { System.IO.File.AppendAllText("/tmp/de.log", "=== " + Environment.StackTrace + "\n"); d.DialogResult = DialogResult.OK; });
-                Assert.Contains("Name", program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text));
+                Assert.Contains("Name", program.LogText);
 
                 program.Ui(() =>
                 {
@@ -344,7 +344,7 @@ namespace Selreren.Alredor.Tests
                 // Refresh validates the device, which fills the log.
                 program.Click("toolRefresh");
                 program.Settle();
-                string text = program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text);
+                string text = program.LogText;
                 Assert.NotEmpty(text.Trim());
 
                 program.Click("menuLogSave");
@@ -354,7 +354,7 @@ namespace Selreren.Alredor.Tests
 
                 program.Click("menuLogClear");
                 program.Settle();
-                Assert.Equal(string.Empty, program.Ui(() => program.Get<RichTextBox>("richTextBoxLog").Text));
+                Assert.Equal(string.Empty, program.LogText);
 
                 program.Ui(() =>
                 {

@@ -51,6 +51,11 @@ namespace Selreren.Alredor.Tests
             return (T)typeof(frmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
+        /// <summary>
+        /// The text of the window's log pane.
+        /// </summary>
+        public string LogText => Ui(() => Get<RichTextBox>("richTextBoxLog").Text);
+
         public void Ui(Action action)
         {
             Form.Invoke(action);

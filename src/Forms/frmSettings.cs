@@ -12,7 +12,7 @@ namespace Selreren.Alredor.Forms
 {
     /// <summary>
     /// Edits the connection settings. OK writes them to ConnectionSettings.json beside the
-    /// executable, which the main form reads back; Cancel writes nothing.
+    /// executable, which the main form reads back into Global.ConnectionSettings; Cancel writes nothing.
     /// </summary>
     public partial class frmSettings : Form
     {
@@ -53,7 +53,6 @@ namespace Selreren.Alredor.Forms
                 WriteTimeOut = (int)numericWriteTimeOut.Value
             };
             File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "ConnectionSettings.json", JsonConvert.SerializeObject(settings));
-            Global.ConnectionSettings = settings;
             DialogResult = DialogResult.OK;
         }
     }
