@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Selreren.Alredor.Core;
@@ -208,7 +207,7 @@ namespace Selreren.Alredor.Tests
 
                 program.Ui(() => program.Get<TextBox>("txModbusName").Text = "");
                 program.Form.BeginInvoke(new Action(() => program.Get<Button>("btnSaveModbusRegister").PerformClick()));
-                program.Answer(d => { System.IO.File.AppendAllText("/tmp/de.log", "=== " + Environment.StackTrace + "\n"); d.DialogResult = DialogResult.OK; });
+                program.AnswerMessage(DialogResult.OK);
                 Assert.Contains("Name", program.LogText);
 
                 program.Ui(() =>
@@ -287,9 +286,12 @@ namespace Selreren.Alredor.Tests
                 string window = null;
                 RunningProgram.Until(() => (window = Xdotool(search).Split('\n').FirstOrDefault(w => w != "" && !earlier.Contains(w))) != null);
                 Xdotool("windowfocus --sync " + window);
+                string anyWindow = "search --onlyvisible --name \".*\"";
+                var shown = Xdotool(anyWindow).Split('\n');
                 Xdotool("key --window " + window + " alt+f");
+                // The File menu opens as a window of its own.
+                RunningProgram.Until(() => Xdotool(anyWindow).Split('\n').Except(shown).Any());
                 Assert.False(exe.HasExited);
-                Thread.Sleep(500);
                 Xdotool("key x");
                 // Mono may end with an error of its own while the process goes down, so only the
                 // end itself is checked, not the exit code.

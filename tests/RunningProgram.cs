@@ -28,7 +28,7 @@ namespace Selreren.Alredor.Tests
 
         private RunningProgram()
         {
-            thread = new Thread(() => { Application.ThreadException += (o, e) => System.IO.File.AppendAllText("/tmp/te.log", "TE " + e.Exception + "\n"); typeof(frmMain).Assembly.EntryPoint.Invoke(null, null); }) { IsBackground = true };
+            thread = new Thread(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Until(() => (Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) != null && Form.Visible);
@@ -76,14 +76,16 @@ namespace Selreren.Alredor.Tests
         }
 
         /// <summary>
-        /// Waits for a dialog (another open form) and acts on it on the UI thread.
+        /// Waits for a dialog (another open form), acts on it on the UI thread and waits until its
+        /// modal loop has returned, so that what the test does next is not handled inside it: Mono
+        /// posts no quit message for a main window that closes inside a dialog's loop.
         /// </summary>
         public void Answer(Action<Form> act)
         {
             Form dialog = null;
             Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible)) != null);
             dialog.Invoke(new Action(() => act(dialog)));
-            Until(() => !dialog.Visible);
+            Until(() => !dialog.Modal);
         }
 
         public void AnswerMessage(DialogResult result)
@@ -140,6 +142,12 @@ namespace Selreren.Alredor.Tests
                 AnswerMessage(DialogResult.Yes);
             }
             Assert.True(thread.Join(10000));
+            // What the program left behind is finalized now, while no UI thread runs: libgdiplus's
+            // heap gets corrupted when the finalizer frees its fonts while the next program draws.
+            // Its log configuration holds the log pane until the next start replaces it.
+            NLog.LogManager.Configuration = null;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
