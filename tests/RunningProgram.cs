@@ -31,7 +31,9 @@ namespace Selreren.Alredor.Tests
             thread = new Thread(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Until(() => (Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) != null && Form.Visible);
+            // Mono lists a window as open and visible before its handle exists, and until then
+            // Invoke runs the action on the calling thread instead of the UI thread.
+            Until(() => (Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) != null && Form.Visible && Form.InvokeRequired);
         }
 
         /// <summary>
@@ -76,14 +78,14 @@ namespace Selreren.Alredor.Tests
         }
 
         /// <summary>
-        /// Waits for a dialog (another open form), acts on it on the UI thread and waits until its
+        /// Waits for a dialog (another open form whose window exists), acts on it on the UI thread and waits until its
         /// modal loop has returned, so that what the test does next is not handled inside it: Mono
         /// posts no quit message for a main window that closes inside a dialog's loop.
         /// </summary>
         public void Answer(Action<Form> act)
         {
             Form dialog = null;
-            Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible)) != null);
+            Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && f.InvokeRequired)) != null);
             dialog.Invoke(new Action(() => act(dialog)));
             Until(() => !dialog.Modal);
         }
@@ -142,12 +144,6 @@ namespace Selreren.Alredor.Tests
                 AnswerMessage(DialogResult.Yes);
             }
             Assert.True(thread.Join(10000));
-            // What the program left behind is finalized now, while no UI thread runs: libgdiplus's
-            // heap gets corrupted when the finalizer frees its fonts while the next program draws.
-            // Its log configuration holds the log pane until the next start replaces it.
-            NLog.LogManager.Configuration = null;
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
     }
 }
