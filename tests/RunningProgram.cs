@@ -31,9 +31,16 @@ namespace Selreren.Alredor.Tests
             thread = new Thread(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            // Mono lists a window as open and visible before its handle exists, and until then
-            // Invoke runs the action on the calling thread instead of the UI thread.
-            Until(() => (Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) != null && Form.Visible && Form.InvokeRequired);
+            Until(() => (Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) != null && IsShown(Form));
+        }
+
+        /// <summary>
+        /// Mono lists a window as open and visible before its handle exists, and until then Invoke
+        /// runs the action on the calling thread instead of the UI thread.
+        /// </summary>
+        private static bool IsShown(Form form)
+        {
+            return form.Visible && form.InvokeRequired;
         }
 
         /// <summary>
@@ -78,14 +85,14 @@ namespace Selreren.Alredor.Tests
         }
 
         /// <summary>
-        /// Waits for a dialog (another open form whose window exists), acts on it on the UI thread and waits until its
+        /// Waits for a dialog (another shown form), acts on it on the UI thread and waits until its
         /// modal loop has returned, so that what the test does next is not handled inside it: Mono
         /// posts no quit message for a main window that closes inside a dialog's loop.
         /// </summary>
         public void Answer(Action<Form> act)
         {
             Form dialog = null;
-            Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && f.InvokeRequired)) != null);
+            Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && IsShown(f))) != null);
             dialog.Invoke(new Action(() => act(dialog)));
             Until(() => !dialog.Modal);
         }
