@@ -108,6 +108,17 @@ namespace Selreren.Alredor.Tests
                 // An alarm parameter below 1 is raised to 1 on load.
                 Assert.Equal(1, Global.CurrentDevice.Alarms[0].Parameter);
                 Assert.Equal(Global.CurrentDevice.Name, Global.OldDevice.Name);
+
+                // An empty file and one that is not a device are refused; the device stays.
+                foreach (string text in new[] { "", "{ \"Name\": " })
+                {
+                    File.WriteAllText(file, text);
+                    program.Click("menuOpen");
+                    program.AnswerFile(file);
+                    program.Settle();
+                    Assert.Equal("Cold store", Global.CurrentDevice.Name);
+                    Assert.Contains(AppResources.Error, program.LogText);
+                }
             }
         }
 
@@ -214,6 +225,8 @@ namespace Selreren.Alredor.Tests
                 {
                     program.Get<TextBox>("txModbusName").Text = "Tank level";
                     program.Get<NumericUpDown>("numericModbusRegister").Value = 40;
+                    // A live value that is not a number does not stop the save.
+                    program.Get<TextBox>("txModbusRegisterValue").Text = "n/a";
                     program.Get<Button>("btnSaveModbusRegister").PerformClick();
                 });
                 Assert.Equal("Tank level", Global.CurrentDevice.ModbusRegisters[2].Name);

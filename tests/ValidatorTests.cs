@@ -119,5 +119,17 @@ namespace Selreren.Alredor.Tests
 
             Assert.Empty(Failures(device));
         }
+
+        [Fact]
+        public void ARelayLeavesPulseModeAndEqualRelaysAreOneKey()
+        {
+            var relay = new Relay { Name = "Pump", PulseDuration = 3000 };
+            var same = new Relay { Name = "Pump", PulseDuration = 3000 };
+            Assert.Contains(same, new HashSet<Relay> { relay });
+
+            relay.Pulse = false;
+            Assert.False(relay.Pulse);
+            Assert.Equal(0, relay.PulseDuration);
+        }
     }
 }

@@ -2368,7 +2368,7 @@ namespace Selreren.Alredor.Core
                     if (CS.Available > 0)
                     {
                         Array.Resize(ref buffer, CS.Available);
-                        CS.Receive(buffer, 0, CS.Available, SocketFlags.None);
+                        CS.Receive(buffer, 0, buffer.Length, SocketFlags.None);
                     }
                     Array.Clear(buffer, 0, buffer.Length);
                 }
@@ -2402,7 +2402,7 @@ namespace Selreren.Alredor.Core
                             // The buffer is resized to exactly the bytes available so GetString
                             // decodes no leftover bytes from a previous, larger chunk.
                             Array.Resize(ref buffer, CS.Available);
-                            CS.Receive(buffer, 0, CS.Available, SocketFlags.None);
+                            CS.Receive(buffer, 0, buffer.Length, SocketFlags.None);
 
                             RawData += System.Text.Encoding.UTF8.GetString(buffer);
                             // A frame ends at the first ">". Any bytes after it in the same chunk

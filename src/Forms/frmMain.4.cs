@@ -556,16 +556,17 @@ namespace Selreren.Alredor.Forms
         {
             this.richTextBoxLog.Clear();
 
-            // The progress maximum is set before the busy check, so a refused read still resets
-            // the bar.
-            this.statusProgress.Maximum = CalculateProgressCount(true);
-            this.deviceCommunication.ProgressMax = this.statusProgress.Maximum;
-
-            this.statusProgress.Value = 0;
+            // The busy check comes first, so a refused read leaves the running operation's
+            // progress as it is.
             if (IsBusy())
             {
                 return;
             }
+
+            this.statusProgress.Maximum = CalculateProgressCount(true);
+            this.deviceCommunication.ProgressMax = this.statusProgress.Maximum;
+
+            this.statusProgress.Value = 0;
 
             CommunicationThread = new Thread(new ThreadStart(deviceCommunication.ReadFromDevice))
             {
@@ -634,14 +635,14 @@ namespace Selreren.Alredor.Forms
         {
             this.richTextBoxLog.Clear();
 
-            this.statusProgress.Maximum = CalculateProgressCount(false);
-            this.deviceCommunication.ProgressMax = this.statusProgress.Maximum;
-            this.statusProgress.Value = 0;
-
             if (IsBusy())
             {
                 return;
             }
+
+            this.statusProgress.Maximum = CalculateProgressCount(false);
+            this.deviceCommunication.ProgressMax = this.statusProgress.Maximum;
+            this.statusProgress.Value = 0;
 
             // Clones are handed to the write thread so later edits in the UI do not change the
             // data being written; old is optional and passed on as null when absent.
@@ -705,8 +706,27 @@ namespace Selreren.Alredor.Forms
                 return;
             }
 
-            // Replaces the current device wholesale with the file's contents.
-            Global.CurrentDevice = JsonConvert.DeserializeObject<DeviceALREDOR>(File.ReadAllText(OpenDialog.FileName));
+            // Replaces the current device wholesale with the file's contents. An empty file, one
+            // that is not a device, or one without an alarm list is refused and the current
+            // device stays.
+            DeviceALREDOR device;
+            try
+            {
+                device = JsonConvert.DeserializeObject<DeviceALREDOR>(File.ReadAllText(OpenDialog.FileName));
+            }
+            catch (JsonException ex)
+            {
+                log.Error(ex, AppResources.Error);
+                return;
+            }
+
+            if (device?.Alarms == null)
+            {
+                log.Error($"{AppResources.Error}: {OpenDialog.FileName}");
+                return;
+            }
+
+            Global.CurrentDevice = device;
             foreach (var item in Global.CurrentDevice.Alarms)
             {
                 // Alarm parameters below 1 are raised to 1 on load.

@@ -187,10 +187,9 @@ namespace Selreren.Alredor.Forms
             register.Multiplier = (float)numericModbusMultiplier.Value;
             register.Offset = (float)numericModbusOffset.Value;
             register.BitMask = bitModbusBitMask.Value;
-            // Only exactly empty text maps to zero. Whitespace or non-numeric text throws
-            // FormatException before validation runs, and parsing uses the current culture's
-            // decimal separator.
-            register.Value = (txModbusRegisterValue.Text == string.Empty) ? decimal.Zero : Convert.ToDecimal(txModbusRegisterValue.Text);
+            // Empty, whitespace or non-numeric text maps to zero, and parsing uses the current
+            // culture's decimal separator.
+            register.Value = decimal.TryParse(txModbusRegisterValue.Text, out decimal value) ? value : decimal.Zero;
             register.DecimalPoints = (byte)numericModbusDecimal.Value;
             register.Unit = txModbusUnit.Text;
 

@@ -35,7 +35,7 @@ namespace Selreren.Alredor.Models
             set
             {
                 // Out-of-range values are clamped rather than rejected, so 65000 is stored as
-                // 60000 and 0 as 1, and the stored duration always stays within 1..60000.
+                // 60000 and 0 as 1; only Pulse = false stores 0.
                 if (value > 60000)
                     pulseDuration = 60000;
                 else if (value < 1)
@@ -52,7 +52,7 @@ namespace Selreren.Alredor.Models
         {
             get => PulseDuration > 0; 
 
-            set => PulseDuration = !value ? (ushort)0 : PulseDuration; 
+            set => pulseDuration = !value ? (ushort)0 : PulseDuration; 
         }
 
 
@@ -84,7 +84,7 @@ namespace Selreren.Alredor.Models
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Name?.GetHashCode() ?? 0) ^ PulseDuration.GetHashCode() ^ RememberLastState.GetHashCode();
         }
     }
 }
