@@ -20,7 +20,7 @@ namespace Selreren.Alredor.Core
     public class DeviceCommunication
     {
         /// <summary>
-        /// ReceiveBuffer is not referenced by the shown methods. TCP reads use local buffers.
+        /// Not used: the TCP reads use local buffers.
         /// </summary>
         private byte[] ReceiveBuffer = new byte[2048];
         /// <summary>

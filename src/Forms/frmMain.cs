@@ -16,7 +16,7 @@ namespace Selreren.Alredor.Forms
         /// </summary>
         DeviceCommunication deviceCommunication;
         /// <summary>
-        /// This starts as true. The shown code sets no other value here.
+        /// True while the Connect button offers to connect. ConnectDisconnect flips it on every click.
         /// </summary>
         bool Connect = true;
         /// <summary>
