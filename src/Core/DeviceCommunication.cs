@@ -233,9 +233,8 @@ namespace Selreren.Alredor.Core
                 TransactionId++;
 
                 log.Info($"{AppResources.RunCommand}: {cmd}");
-                byte c = (byte)cmd;
                 //Compose Request Command.....
-                string rq = $"<{TransactionId:X4};00;01;{c:X2};01;04;01>";
+                string rq = $"<{TransactionId:X4};00;01;{(byte)cmd:X2};01;04;01>";
                 if (cmd == DeviceCommand.ExitSettingsMode)
                 {
                     // ExitSettingsMode uses its own short frame, command FC with no parameter. All

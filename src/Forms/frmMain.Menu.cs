@@ -49,8 +49,7 @@ namespace Selreren.Alredor.Forms
                 // Settings are read back from the file after the dialog closes, so whatever the
                 // dialog saved takes effect. Communication is then rebuilt with the new settings,
                 // replacing the previous instance.
-                string text = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "ConnectionSettings.json");
-                Global.ConnectionSettings = Newtonsoft.Json.JsonConvert.DeserializeObject<ConnectionSettings>(text);
+                Global.ConnectionSettings = Newtonsoft.Json.JsonConvert.DeserializeObject<ConnectionSettings>(File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "ConnectionSettings.json"));
                 deviceCommunication = new DeviceCommunication(Global.ConnectionSettings);
             }
             else if (sender == menuEnglish)

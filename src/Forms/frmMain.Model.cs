@@ -622,7 +622,7 @@ namespace Selreren.Alredor.Forms
                     comboScenarioRelay.SelectedValue = (byte)item.Prm1;
                     // Assigning Prm2 to Value throws when it exceeds the control's Maximum, and
                     // nothing here catches that.
-                    numericScenarioeDuration.Value = (decimal)item.Prm2;
+                    numericScenarioeDuration.Value = item.Prm2;
                     ssScenarioScenario.Value = 0;
                     break;
                 case ScenarioCommands.Wait:
@@ -630,7 +630,7 @@ namespace Selreren.Alredor.Forms
                     ssScenarioScenario.Enabled = false;
                     comboScenarioRelay.Enabled = false;
                     comboScenarioRelay.SelectedItem = null;
-                    numericScenarioeDuration.Value = (decimal)item.Prm2;
+                    numericScenarioeDuration.Value = item.Prm2;
                     ssScenarioScenario.Value = 0;
                     break;
                 case ScenarioCommands.RunScenario:

@@ -35,7 +35,7 @@ namespace Selreren.Alredor.Validations
             RuleFor(x => x.Condition).IsInEnum().WithMessage(ValidationResources.InvalidValue);
             // The upper bound is read once, when the validator is built, so Global.CurrentDevice
             // must be set first and a capacity change needs a new validator.
-            RuleFor(x => x.Scenario).InclusiveBetween(0, (int)Global.CurrentDevice.ScenarioCapacity).WithMessage(ValidationResources.InclusiveBetween);
+            RuleFor(x => x.Scenario).InclusiveBetween(0, Global.CurrentDevice.ScenarioCapacity).WithMessage(ValidationResources.InclusiveBetween);
             RuleFor(x => x.Duration).InclusiveBetween(0, 60000).WithMessage(ValidationResources.InclusiveBetween);
             RuleFor(x => x.RepeatAlarmDuration).InclusiveBetween(0, 60000).WithMessage(ValidationResources.InclusiveBetween);
             RuleFor(x => x.WaitingDuration).InclusiveBetween(0, 60000).WithMessage(ValidationResources.InclusiveBetween);

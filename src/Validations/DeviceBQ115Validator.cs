@@ -85,8 +85,8 @@ namespace Selreren.Alredor.Validations
             // The upper bound is read from Global.CurrentDevice once, when the validator is built.
             // If the current device changes, a new validator is needed to pick up its
             // ScenarioCapacity. Zero and the capacity itself are both accepted.
-            RuleFor(x => x.GsmAlarmScenario).InclusiveBetween(0, (int)Global.CurrentDevice.ScenarioCapacity).WithMessage(ValidationResources.InclusiveBetween);
-            RuleFor(x => x.ModbusAlarmScenario).InclusiveBetween(0, (int)Global.CurrentDevice.ScenarioCapacity).WithMessage(ValidationResources.InclusiveBetween);
+            RuleFor(x => x.GsmAlarmScenario).InclusiveBetween(0, Global.CurrentDevice.ScenarioCapacity).WithMessage(ValidationResources.InclusiveBetween);
+            RuleFor(x => x.ModbusAlarmScenario).InclusiveBetween(0, Global.CurrentDevice.ScenarioCapacity).WithMessage(ValidationResources.InclusiveBetween);
 
             // Only an empty name skips an input, so an input with a null name is still validated.
             RuleForEach(x => x.DigitalInputs).Where(w => w.Name != string.Empty).SetValidator(new DigitalInputValidator());
