@@ -2152,15 +2152,15 @@ namespace Selreren.Alredor.Core
                 // Convert.ToBoolean, where any nonzero value is true.
                 result.Enabled = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[6], VariableType.UnsignedByte)) == 1;
                 result.Parameter = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[8], VariableType.UnsignedByte));
-                Byte cm = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[10], VariableType.UnsignedByte));
+                Byte condition = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[10], VariableType.UnsignedByte));
                 // Condition codes above 3 are read as Greater.
-                if (cm > 3)
+                if (condition > 3)
                 {
                     result.Condition = AlarmCondition.Greater;
                 }
                 else
                 {
-                    result.Condition = (AlarmCondition)cm;
+                    result.Condition = (AlarmCondition)condition;
                 }
                 result.SmallerThan = (float)CommunicationFunctions.HexToNumeric(splRes[12], VariableType.Float);
                 result.GreaterThan = (float)CommunicationFunctions.HexToNumeric(splRes[14], VariableType.Float);
@@ -2418,10 +2418,10 @@ namespace Selreren.Alredor.Core
                     RawData = RawData.TrimStart("<".ToCharArray()).TrimEnd(">".ToCharArray());
                     return RawData;
                 }
-                catch (SocketException sex)
+                catch (SocketException ex)
                 {
-                    log.Error(sex, AppResources.TimeoutException);
-                    throw sex;
+                    log.Error(ex, AppResources.TimeoutException);
+                    throw ex;
                 }
                 catch (Exception ex)
                 {

@@ -233,17 +233,17 @@ namespace Selreren.Alredor.Forms
 
             foreach (DataGridViewCell cell in gridAdministratorPhones.SelectedCells)
             {
-                var input = (PhoneNumber)gridAdministratorPhones.Rows[cell.RowIndex].DataBoundItem;
-                if (input != null)
+                var phone = (PhoneNumber)gridAdministratorPhones.Rows[cell.RowIndex].DataBoundItem;
+                if (phone != null)
                 {
-                    if (input.Id < firstId)
+                    if (phone.Id < firstId)
                     {
-                        firstId = input.Id;
+                        firstId = phone.Id;
                     }
 
-                    if (input.Id > lastId)
+                    if (phone.Id > lastId)
                     {
-                        lastId = input.Id;
+                        lastId = phone.Id;
                     }
                 }
             }
@@ -325,17 +325,17 @@ namespace Selreren.Alredor.Forms
 
             foreach (DataGridViewCell cell in gridNotificationPhones.SelectedCells)
             {
-                var input = (PhoneNumber)gridNotificationPhones.Rows[cell.RowIndex].DataBoundItem;
-                if (input != null)
+                var phone = (PhoneNumber)gridNotificationPhones.Rows[cell.RowIndex].DataBoundItem;
+                if (phone != null)
                 {
-                    if (input.Id < firstId)
+                    if (phone.Id < firstId)
                     {
-                        firstId = input.Id;
+                        firstId = phone.Id;
                     }
 
-                    if (input.Id > lastId)
+                    if (phone.Id > lastId)
                     {
-                        lastId = input.Id;
+                        lastId = phone.Id;
                     }
                 }
             }
@@ -416,16 +416,16 @@ namespace Selreren.Alredor.Forms
             byte firstId = 255;
             byte lastId = 0;
 
-            Scenario sno = null;
+            Scenario scenario = null;
             foreach (DataGridViewCell cell in gridScenarioItems.SelectedCells)
             {
                 var row = gridScenarioItems.Rows[cell.RowIndex];
                 var si = (ScenarioItem)row.DataBoundItem;
                 if (si != null)
                 {
-                    if (sno == null)
+                    if (scenario == null)
                     {
-                        sno = Global.CurrentDevice.Scenarios.FirstOrDefault(w => w.Id == si.ScenarioId);
+                        scenario = Global.CurrentDevice.Scenarios.FirstOrDefault(w => w.Id == si.ScenarioId);
                     }
 
                     if (si.Id < firstId)
@@ -441,18 +441,18 @@ namespace Selreren.Alredor.Forms
             }
 
             // No bound row in the selection means there is no scenario to reorder.
-            if (sno == null)
+            if (scenario == null)
             {
                 return;
             }
 
-            var firstItem = sno.Items.FirstOrDefault(w => w.Id == firstId);
+            var firstItem = scenario.Items.FirstOrDefault(w => w.Id == firstId);
             if (firstItem == null)
             {
                 return;
             }
 
-            var lastItem = sno.Items.FirstOrDefault(w => w.Id == lastId);
+            var lastItem = scenario.Items.FirstOrDefault(w => w.Id == lastId);
             if (lastItem == null)
             {
                 return;
@@ -471,14 +471,14 @@ namespace Selreren.Alredor.Forms
             ScenarioItem MoveItem;
             if (Down)
             {
-                MoveItem = sno.Items.FirstOrDefault(w => w.Id == (lastItem.Id + 1));
+                MoveItem = scenario.Items.FirstOrDefault(w => w.Id == (lastItem.Id + 1));
             }
             else
             {
-                MoveItem = sno.Items.FirstOrDefault(w => w.Id == (firstItem.Id - 1));
+                MoveItem = scenario.Items.FirstOrDefault(w => w.Id == (firstItem.Id - 1));
             }
 
-            foreach (var item in sno.Items.Where(w => (w.Id >= firstId) && (w.Id <= lastId)))
+            foreach (var item in scenario.Items.Where(w => (w.Id >= firstId) && (w.Id <= lastId)))
             {
                 if (Down)
                 {
@@ -496,8 +496,8 @@ namespace Selreren.Alredor.Forms
             }
 
             // Rebinding to the new sorted list keeps the grid on this scenario's items.
-            sno.Items = sno.Items.OrderBy(o => o.Id).ToList();
-            this.gridScenarioItems.DataSource = sno.Items;
+            scenario.Items = scenario.Items.OrderBy(o => o.Id).ToList();
+            this.gridScenarioItems.DataSource = scenario.Items;
             gridScenarioItems.ClearSelection();
 
             foreach (DataGridViewRow row in gridScenarioItems.Rows)

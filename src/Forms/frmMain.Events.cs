@@ -180,18 +180,18 @@ namespace Selreren.Alredor.Forms
             bitStartupAlarmSendEmail.SelectionList = commEmailSelectList;
 
             // The list is copied so the blank entry is never added to CurrentDevice.Relays.
-            var relays2 = new List<Relay>(CurrentDevice.Relays);
+            var itemRelays = new List<Relay>(CurrentDevice.Relays);
             // The extra relay with Id 0 and an empty name gives scenario items that use no relay a
             // value the combo column can show. A grid combo cell whose value is not in its list
             // raises a DataError.
-            relays2.Add(new Relay { Id = 0, Name = "" });
-            gridcolScenarioItemRelay.DataSource = relays2;
+            itemRelays.Add(new Relay { Id = 0, Name = "" });
+            gridcolScenarioItemRelay.DataSource = itemRelays;
 
-            var scenarios2 = new List<Scenario>(CurrentDevice.Scenarios);
+            var itemScenarios = new List<Scenario>(CurrentDevice.Scenarios);
             // This empty scenario with Id 0 does the same for items whose command does not refer
             // to a scenario.
-            scenarios2.Add(new Scenario { Id = 0, Name = "" });
-            gridcolScenarioItemScenario.DataSource = scenarios2;
+            itemScenarios.Add(new Scenario { Id = 0, Name = "" });
+            gridcolScenarioItemScenario.DataSource = itemScenarios;
             #endregion
 
             AlarmParameters.Clear();
@@ -218,8 +218,8 @@ namespace Selreren.Alredor.Forms
             }
 
             // Every toolbar item shares Menu_Click, which has to tell them apart by sender.
-            foreach (var toolStrip1 in toolStrip.Items)
-                ((ToolStripItem)toolStrip1).Click += Menu_Click;
+            foreach (var toolItem in toolStrip.Items)
+                ((ToolStripItem)toolItem).Click += Menu_Click;
 
             foreach (var tsCommand in toolCommands.DropDownItems)
                 ((ToolStripItem)tsCommand).Click += Menu_Click;

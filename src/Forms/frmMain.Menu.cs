@@ -327,11 +327,11 @@ namespace Selreren.Alredor.Forms
 
             // Items carry their parent scenario's Id, so they are rewritten after renumbering.
             // Without this step the items would point to the scenario that now holds their old Id.
-            foreach (Scenario sceanirio in Global.CurrentDevice.Scenarios)
+            foreach (Scenario scenario in Global.CurrentDevice.Scenarios)
             {
-                foreach (ScenarioItem item in sceanirio.Items)
+                foreach (ScenarioItem item in scenario.Items)
                 {
-                    item.ScenarioId = sceanirio.Id;
+                    item.ScenarioId = scenario.Id;
                 }
             }
 
