@@ -2081,7 +2081,7 @@ namespace Selreren.Alredor.Core
                 Byte dt = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[12], VariableType.UnsignedByte));
                 // Data type codes above 7 are read as UnsignedInteger, so an unknown code still
                 // maps to a defined enum value.
-                if (dt > 7)
+                if (dt > (byte)ModbusDataTypes.SwappedFloat)
                 {
                     result.DataType = ModbusDataTypes.UnsignedInteger;
                 }
@@ -2092,7 +2092,7 @@ namespace Selreren.Alredor.Core
 
                 Byte cm = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[14], VariableType.UnsignedByte));
                 // Command codes above 1 fall back to ReadHoldingRegisters0x03.
-                if (cm > 1)
+                if (cm > (byte)ModbusCommands.ReadInputRegisters0x04)
                 {
                     result.Command = ModbusCommands.ReadHoldingRegisters0x03;
                 }
@@ -2154,7 +2154,7 @@ namespace Selreren.Alredor.Core
                 result.Parameter = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[8], VariableType.UnsignedByte));
                 Byte condition = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[10], VariableType.UnsignedByte));
                 // Condition codes above 3 are read as Greater.
-                if (condition > 3)
+                if (condition > (byte)AlarmCondition.Except)
                 {
                     result.Condition = AlarmCondition.Greater;
                 }
@@ -2247,7 +2247,7 @@ namespace Selreren.Alredor.Core
                 Byte cm = Convert.ToByte(CommunicationFunctions.HexToNumeric(splRes[8], VariableType.UnsignedByte));
                 // Command codes above 7 are not mapped to ScenarioCommands and are read as
                 // Disabled. A Disabled item also ends the item loop in ReadFromDevice.
-                if (cm > 7)
+                if (cm > (byte)ScenarioCommands.CancelScenario)
                 {
                     result.Command = ScenarioCommands.Disabled;
                 }

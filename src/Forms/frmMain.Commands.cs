@@ -30,7 +30,7 @@ namespace Selreren.Alredor.Forms
             }
 
             //find the lowest and uppermost selected cell;
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
 
             foreach (DataGridViewCell cell in gridRelays.SelectedCells)
@@ -136,7 +136,7 @@ namespace Selreren.Alredor.Forms
             }
 
             //find the lowest and uppermost selected cell;
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
 
             foreach (DataGridViewCell cell in gridInputs.SelectedCells)
@@ -228,7 +228,7 @@ namespace Selreren.Alredor.Forms
             }
 
             //find the lowest and uppermost selected cell;
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
 
             foreach (DataGridViewCell cell in gridAdministratorPhones.SelectedCells)
@@ -320,7 +320,7 @@ namespace Selreren.Alredor.Forms
             }
 
             //find the lowest and uppermost selected cell;
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
 
             foreach (DataGridViewCell cell in gridNotificationPhones.SelectedCells)
@@ -413,7 +413,7 @@ namespace Selreren.Alredor.Forms
             }
 
             //find the lowest and uppermost selected cell;
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
 
             Scenario scenario = null;

@@ -277,7 +277,7 @@ namespace Selreren.Alredor.Forms
             // sets both. Several selected cells in one row give the same Id twice, which leaves
             // the min and max unchanged. If no selected row is bound, the lookup of Id 255 below
             // finds nothing and the method returns.
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
             foreach (DataGridViewCell cell in gridScenario.SelectedCells)
             {
@@ -362,7 +362,7 @@ namespace Selreren.Alredor.Forms
             if (gridAlarms.GetCellCount(DataGridViewElementStates.Selected) < 1)
             { return; }
 
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
             foreach (DataGridViewCell cell in gridAlarms.SelectedCells)
             {
@@ -426,7 +426,7 @@ namespace Selreren.Alredor.Forms
             if (gridEmail.GetCellCount(DataGridViewElementStates.Selected) < 1)
             { return; }
 
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
             foreach (DataGridViewCell cell in gridEmail.SelectedCells)
             {
@@ -486,7 +486,7 @@ namespace Selreren.Alredor.Forms
             if (gridModbusRegisters.GetCellCount(DataGridViewElementStates.Selected) < 1)
             { return; }
 
-            byte firstId = 255;
+            byte firstId = byte.MaxValue;
             byte lastId = 0;
             foreach (DataGridViewCell cell in gridModbusRegisters.SelectedCells)
             {
